@@ -16,7 +16,7 @@ public class PlayerTests {
         var player = new Player();
         for (int i = 0; i < 3; i++) player.Frame(' ', 0.5f);
         Assert.Equal("0 ", player.Frame('r', 0.5f));
-        player.Frame((char)27, 0f);
+        player.Frame((char)KeyCode.Escape, 0f);
         Assert.True(Application.quit);
     }
 }
